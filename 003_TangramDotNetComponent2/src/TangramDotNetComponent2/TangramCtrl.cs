@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TangramDotNetComponent2
+{
+    public class TangramCtrl : UserControl
+    {
+        DateTimePicker dateTimePicker1;
+
+        public TangramCtrl()
+        {
+            bool initialized = false;
+            try
+            {
+                InitializeComponent();
+                initialized = true;
+            }
+            finally
+            {
+                // If InitializeComponent throws, the half-built control is disposed before the
+                // exception leaves the constructor.
+                if (!initialized)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        void DisposeComponents()
+        {
+            Container container = this.components;
+            if (container != null)
+            {
+                ((IDisposable)container).Dispose();
+            }
+        }
+
+        private Container components = null;
+        void InitializeComponent()
+        {
+            this.dateTimePicker1 = new DateTimePicker();
+            this.SuspendLayout();
+            Point location = new Point(11, 17);
+            this.dateTimePicker1.Location = location;
+            this.dateTimePicker1.Name = "dateTimePicker1";
+            Size size = new Size(124, 21);
+            this.dateTimePicker1.Size = size;
+            this.dateTimePicker1.TabIndex = 0;
+            SizeF autoScale = new SizeF(6.0F, 12.0F);
+            this.AutoScaleDimensions = autoScale;
+            this.AutoScaleMode = AutoScaleMode.Font;
+            Color backColor = Color.FromArgb(255, 128, 0);
+            this.BackColor = backColor;
+            this.Controls.Add((Control)this.dateTimePicker1);
+            this.Name = "TangramCtrl";
+            this.ResumeLayout(false);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    DisposeComponents();
+                }
+                finally
+                {
+                    // Runs in finally so the base control is disposed even when disposing the
+                    // components throws.
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // The finalizer path leaves managed components alone.
+                base.Dispose(false);
+            }
+        }
+    }
+}
