@@ -16,18 +16,18 @@ public class TangramCtrl : System.Windows.Forms.UserControl
 {
 public TangramCtrl()
 {
-bool b0 = false;
+bool initialized = false;
 try
 {
         InitializeComponent();
-        b0 = true;
+        initialized = true;
 
 }
 finally
 {
     // If InitializeComponent threw, dispose whatever it already created before the exception
     // leaves the constructor.
-    if(b0 == false)
+    if(!initialized)
     {
         base.Dispose(true);
     }
@@ -36,10 +36,10 @@ finally
 }
 void DisposeComponents()
 {
-System.ComponentModel.IContainer pk = components;
-if (pk != null)
+System.ComponentModel.IContainer container = components;
+if (container != null)
 {
-    pk.Dispose();
+    container.Dispose();
 }
 
 }
@@ -57,14 +57,9 @@ this.textBox1.TabIndex = 0;
 //
 //TangramCtrl
 //
-System.Drawing.SizeF iiv1 = new System.Drawing.SizeF();
-iiv1.Width = 6F;
-iiv1.Height = 12F;
-this.AutoScaleDimensions = iiv1;
+this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-System.Drawing.Color iiv2;
-iiv2 = System.Drawing.Color.FromArgb(128, 255, 128);
-this.BackColor = iiv2;
+this.BackColor = System.Drawing.Color.FromArgb(128, 255, 128);
 this.Controls.Add(this.textBox1);
 this.Name = "TangramCtrl";
 this.ResumeLayout(false);
