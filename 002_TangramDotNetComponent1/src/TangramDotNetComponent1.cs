@@ -2,7 +2,6 @@ namespace TangramDotNetComponent1
 {
     using System;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class ManagedResource : IDisposable
@@ -73,7 +72,7 @@ namespace TangramDotNetComponent1
             this.ResumeLayout(false);
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

@@ -59,7 +59,7 @@ namespace TangramDotNetMainFrame
                 throw;
             }
         }
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

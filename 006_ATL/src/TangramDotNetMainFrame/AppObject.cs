@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using ATL;
 using System.Runtime;
-using System.Runtime.InteropServices;
 
 namespace TangramDotNetMainFrame
 {
@@ -90,7 +89,7 @@ namespace TangramDotNetMainFrame
             this.raise_OnAppOpen();
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

@@ -148,10 +148,7 @@ namespace TangramDotNetMainFrame1
         this.raise_OnAppOpen();
     }
 
-    /// <summary>
-    /// The UnmanagedType.U1 attribute marshals the flag as one byte.
-    /// </summary>
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+    protected override void Dispose(bool disposing)
     {
         base.Dispose(disposing);
     }
