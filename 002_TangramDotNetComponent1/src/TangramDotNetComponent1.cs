@@ -60,13 +60,13 @@ namespace TangramDotNetComponent1
             this.SuspendLayout();
             this.button1.Location = new Point(7, 12);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x4c, 0x22);
+            this.button1.Size = new Size(76, 34);
             this.button1.TabIndex = 0;
             this.button1.Text = "button1";
             this.button1.UseVisualStyleBackColor = true;
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0x80, 0xff, 0xff);
+            this.BackColor = Color.FromArgb(128, 255, 255);
             this.Controls.Add(this.button1);
             this.Name = "TangramCtrl";
             this.ResumeLayout(false);

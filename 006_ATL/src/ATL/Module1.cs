@@ -84,34 +84,16 @@ namespace TangramDotNetMainFrame
         }
         /// <summary>
         /// Builds one chain Node0 &gt; Node1 &gt; Node2 &gt; Node3 &gt; Node4, innermost first
-        /// since each parent takes its child array; the tree is 195x193 (0xc3, 0xc1) inside a
+        /// since each parent takes its child array; the tree is 195x193 inside a
         /// 227x226 control.
         /// </summary>
         private void InitializeComponent()
         {
-            TreeNode treeNode1;
-            TreeNode treeNode5;
-            TreeNode treeNode21;
-            TreeNode treeNode51;
-            TreeNode[] treeNodeArray5;
-            TreeNode[] treeNodeArray13;
-            TreeNode treeNode31 = new TreeNode("Node4");
-            TreeNode[] treeNodeArray31 = new TreeNode[1];
-            TreeNode[] treeNodeArray111 = treeNodeArray31;
-            treeNodeArray111[0] = treeNode31;
-            treeNode51 = new TreeNode("Node3", treeNodeArray111);
-            TreeNode[] treeNodeArray51 = new TreeNode[1];
-            TreeNode[] treeNodeArray131 = treeNodeArray51;
-            treeNodeArray131[0] = treeNode51;
-            treeNode21 = new TreeNode("Node2", treeNodeArray131);
-            TreeNode[] treeNodeArray21 = new TreeNode[1];
-            TreeNode[] treeNodeArray151 = treeNodeArray21;
-            treeNodeArray151[0] = treeNode21;
-            treeNode5 = new TreeNode("Node1", treeNodeArray151);
-            TreeNode[] treeNodeArray3 = new TreeNode[1];
-            TreeNode[] treeNodeArray52 = treeNodeArray3;
-            treeNodeArray52[0] = treeNode5;
-            treeNode1 = new TreeNode("Node0", treeNodeArray52);
+            TreeNode treeNode4 = new TreeNode("Node4");
+            TreeNode treeNode3 = new TreeNode("Node3", new TreeNode[] { treeNode4 });
+            TreeNode treeNode2 = new TreeNode("Node2", new TreeNode[] { treeNode3 });
+            TreeNode treeNode1 = new TreeNode("Node1", new TreeNode[] { treeNode2 });
+            TreeNode treeNode0 = new TreeNode("Node0", new TreeNode[] { treeNode1 });
 
             this.treeView1 = new TreeView();
             this.SuspendLayout();
@@ -120,22 +102,18 @@ namespace TangramDotNetMainFrame
             // 
             this.treeView1.Location = new Point(11, 7);
             this.treeView1.Name = "treeView1";
-            treeNode31.Name = "Node4";
-            treeNode31.Text = "Node4";
-            treeNode51.Name = "Node3";
-            treeNode51.Text = "Node3";
-            treeNode21.Name = "Node2";
-            treeNode21.Text = "Node2";
-            treeNode5.Name = "Node1";
-            treeNode5.Text = "Node1";
-            treeNode1.Name = "Node0";
-            treeNode1.Text = "Node0";
-            treeNodeArray5 = new TreeNode[1];
-            TreeNode[] treeNodeArray53 = treeNodeArray5;
-            treeNodeArray53[0] = treeNode1;
-            treeNodeArray13 = treeNodeArray5;
-            this.treeView1.Nodes.AddRange(treeNodeArray13);
-            this.treeView1.Size = new Size(0xc3, 0xc1);
+            treeNode4.Name = "Node4";
+            treeNode4.Text = "Node4";
+            treeNode3.Name = "Node3";
+            treeNode3.Text = "Node3";
+            treeNode2.Name = "Node2";
+            treeNode2.Text = "Node2";
+            treeNode1.Name = "Node1";
+            treeNode1.Text = "Node1";
+            treeNode0.Name = "Node0";
+            treeNode0.Text = "Node0";
+            this.treeView1.Nodes.AddRange(new TreeNode[] { treeNode0 });
+            this.treeView1.Size = new Size(195, 193);
             this.treeView1.TabIndex = 0;
             // 
             // TangramCtrl
@@ -144,7 +122,7 @@ namespace TangramDotNetMainFrame
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.treeView1);
             this.Name = "TangramCtrl";
-            this.Size = new Size(0xe3, 0xe2);
+            this.Size = new Size(227, 226);
             this.ResumeLayout(false);
         }
     }
