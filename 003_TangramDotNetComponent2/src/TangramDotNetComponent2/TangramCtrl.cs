@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -33,7 +32,7 @@ namespace TangramDotNetComponent2
             Container container = this.components;
             if (container != null)
             {
-                ((IDisposable)container).Dispose();
+                container.Dispose();
             }
         }
 
@@ -42,18 +41,14 @@ namespace TangramDotNetComponent2
         {
             this.dateTimePicker1 = new DateTimePicker();
             this.SuspendLayout();
-            Point location = new Point(11, 17);
-            this.dateTimePicker1.Location = location;
+            this.dateTimePicker1.Location = new Point(11, 17);
             this.dateTimePicker1.Name = "dateTimePicker1";
-            Size size = new Size(124, 21);
-            this.dateTimePicker1.Size = size;
+            this.dateTimePicker1.Size = new Size(124, 21);
             this.dateTimePicker1.TabIndex = 0;
-            SizeF autoScale = new SizeF(6.0F, 12.0F);
-            this.AutoScaleDimensions = autoScale;
+            this.AutoScaleDimensions = new SizeF(6.0F, 12.0F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            Color backColor = Color.FromArgb(255, 128, 0);
-            this.BackColor = backColor;
-            this.Controls.Add((Control)this.dateTimePicker1);
+            this.BackColor = Color.FromArgb(255, 128, 0);
+            this.Controls.Add(this.dateTimePicker1);
             this.Name = "TangramCtrl";
             this.ResumeLayout(false);
         }
