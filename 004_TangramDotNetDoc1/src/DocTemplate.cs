@@ -17,7 +17,7 @@ namespace TangramDotNetDoc1
         private void InitializeComponent()
             {
             }
-        protected virtual void Dispose(bool p)
+        protected virtual void Dispose(bool disposing)
             {
             }
         #region IDisposable Members

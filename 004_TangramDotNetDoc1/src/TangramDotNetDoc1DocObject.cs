@@ -48,11 +48,9 @@ namespace TangramDotNetDoc1
                         return "";
                     else
                         {
-                        string retstr;
                         // Reads a null-terminated UTF-16 string at the address Module1.na returns
                         // for byte 32 of the native object.
-                        retstr = System.Runtime.InteropServices.Marshal.PtrToStringUni((System.IntPtr)Module1.na(&(m_pDoc->s_ATLInternalThisClassFunc.ByteVal[32])));
-                        return retstr;
+                        return System.Runtime.InteropServices.Marshal.PtrToStringUni((System.IntPtr)Module1.na(&(m_pDoc->s_ATLInternalThisClassFunc.ByteVal[32])));
                         }
                     }
                 }
@@ -77,7 +75,7 @@ namespace TangramDotNetDoc1
         /// </summary>
         public void Fire_NewDoc()
             {
-            TangramDotNetDoc1DocObject.NewDoc evnt = this.OnNewDoc;
+            NewDoc evnt = this.OnNewDoc;
             if (evnt != null)
                 { evnt(); }
             }
@@ -118,7 +116,7 @@ namespace TangramDotNetDoc1
                 { evnt(); }
             }
 
-        protected virtual void Dispose(bool p)
+        protected virtual void Dispose(bool disposing)
             {
             }
 

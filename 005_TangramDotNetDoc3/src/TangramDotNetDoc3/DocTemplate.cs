@@ -8,7 +8,6 @@ namespace TangramDotNetDoc3
 	{
 
 		public DocTemplate()
-:base()
 		{
 		}
 

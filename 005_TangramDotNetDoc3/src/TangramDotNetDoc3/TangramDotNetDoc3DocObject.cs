@@ -15,10 +15,9 @@ namespace TangramDotNetDoc3
 		private OpenDoc openDocHandler;
 		protected object m_pExternalDocObj;
 		public unsafe TangramDotNetDoc3DocObject()
-:base()
 		{
 			// Stays null until host code assigns it; Caption returns an empty string meanwhile.
-			m_pDoc = ((COleDocument*)0);
+			m_pDoc = null;
 		}
 
 		private void Cleanup()
@@ -50,7 +49,7 @@ namespace TangramDotNetDoc3
 					return "";
 				// Reads a UTF-16 string at the returned pointer; a zero pointer yields null, not
 				// an empty string.
-				return Marshal.PtrToStringUni((IntPtr)(void*)Module1.na(((q*)((byte*)doc + 32))));
+				return Marshal.PtrToStringUni((IntPtr)Module1.na((q*)((byte*)doc + 32)));
 			}
 		}
 
