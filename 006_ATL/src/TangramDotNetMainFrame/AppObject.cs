@@ -9,11 +9,11 @@ namespace TangramDotNetMainFrame
         public object m_pExternalApplication;
 
         public delegate void StartUp();
-        public event AppObject.StartUp OnStartUp;
+        public event StartUp OnStartUp;
         public delegate void AppClose();
-        public event AppObject.AppClose OnAppClose;
+        public event AppClose OnAppClose;
         public delegate void AppOpen();
-        public event AppObject.AppOpen OnAppOpen;
+        public event AppOpen OnAppOpen;
 
         public virtual void InitInstance()
         { }

@@ -1,4 +1,4 @@
-// Global.cs
+// NativeHandle.cs
 
 namespace ATL
 {
