@@ -1,44 +1,6 @@
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
-using System.Runtime;
-using Microsoft.VisualC;
-using System.Security;
-using System.Security.Permissions;
-using ATL;
-using TangramDotNetMainFrame;
-
-#pragma warning disable 626, 824, 1974, 169, 414
-
-namespace ATL
-{
-    #region Structs
-
-    /// <summary>
-    /// The layout pins this struct at four bytes whatever fields it declares; CopyFrom and Release
-    /// pass pointers straight to Module1 without checking them, so both must be valid.
-    /// </summary>
-    [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 4), MiscellaneousBits(64), DebugInfoInPDB]
-    public struct NativeHandle
-    {
-        [SpecialName]
-        public static unsafe void CopyFrom(NativeHandle* target, NativeHandle* source)
-        {
-            Module1.mb(target, source);
-        }
-        [SpecialName]
-        public static unsafe void Release(NativeHandle* handle)
-        {
-            Module1.mc(handle);
-        }
-    }
-
-    #endregion
-
-}
 
 namespace TangramDotNetMainFrame
 {
